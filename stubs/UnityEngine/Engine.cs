@@ -12,7 +12,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        public const float Step = 0.1f;
+        public const int FramesPerSecond = 10;
         public static int FrameCount;
         public static KeyCode Key;
         public static bool Touching;

@@ -139,7 +139,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time { get { return Engine.FrameCount * Engine.Step; } }
+        public static float time { get { return Engine.FrameCount / (float)Engine.FramesPerSecond; } }
     }
 
     public class WaitForSeconds
