@@ -8,10 +8,12 @@ public class PopPanel : MonoBehaviour {
 	}
     public void HideInfo()
     {
+        gameObject.SetActive(false);
     }
 
     public void ShowInfo()
     {
+        gameObject.SetActive(true);
     }
 
     // Update is called once per frame

@@ -118,7 +118,7 @@ public class callingHddAnim : MonoBehaviour {
 		minipanel4.gameObject.SetActive(false); 
 		anim.Stop("HddBukaCase");
 		anim.Stop("HddLepas");
-		anim.Stop("HddBukaPasang");
+		anim.Stop("HddPasang");
 		anim.Stop("HddTutupCase");
 		Btn_Stop.gameObject.SetActive(false);
 		Btn_PlayStop.gameObject.SetActive(true);
@@ -141,7 +141,7 @@ public class callingHddAnim : MonoBehaviour {
 		minipanel4.gameObject.SetActive(false);
 		anim.Stop("HddBukaCase");
 		anim.Stop("HddLepas");
-		anim.Stop("HddBukaPasang");
+		anim.Stop("HddPasang");
 		anim.Stop("HddTutupCase");
 		Btn_Stop.gameObject.SetActive(false);
 		Btn_PlayStop.gameObject.SetActive(true);
@@ -164,7 +164,7 @@ public class callingHddAnim : MonoBehaviour {
 		minipanel4.gameObject.SetActive(false);		
 		anim.Stop("HddBukaCase");
 		anim.Stop("HddLepas");
-		anim.Stop("HddBukaPasang");
+		anim.Stop("HddPasang");
 		anim.Stop("HddTutupCase");
 		Btn_Stop.gameObject.SetActive(false);
 		Btn_PlayStop.gameObject.SetActive(true);
@@ -187,7 +187,7 @@ public class callingHddAnim : MonoBehaviour {
 		minipanel4.gameObject.SetActive(true);
 		anim.Stop("HddBukaCase");
 		anim.Stop("HddLepas");
-		anim.Stop("HddBukaPasang");
+		anim.Stop("HddPasang");
 		anim.Stop("HddTutupCase");
 		Btn_Stop.gameObject.SetActive(false);
 		Btn_PlayStop.gameObject.SetActive(true);
@@ -243,7 +243,7 @@ public class callingHddAnim : MonoBehaviour {
 					Suara2Hdd.Stop();
 					break;
 				case 3:
-					anim.Stop("HddBukaPasang");
+					anim.Stop("HddPasang");
 					Suara3Hdd.Stop();
 					break;
 				case 4:

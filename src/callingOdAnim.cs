@@ -120,7 +120,7 @@ public class callingOdAnim : MonoBehaviour
 		minipanel4.gameObject.SetActive(false); 
 		anim.Stop("OdBukaCase");
 		anim.Stop("OdLepas");
-		anim.Stop("OdBukaPasang");
+		anim.Stop("OdPasang");
 		anim.Stop("OdTutupCase");
 		Btn_Stop.gameObject.SetActive(false);
 		Btn_PlayStop.gameObject.SetActive(true);
@@ -143,7 +143,7 @@ public class callingOdAnim : MonoBehaviour
 		minipanel4.gameObject.SetActive(false);
 		anim.Stop("OdBukaCase");
 		anim.Stop("OdLepas");
-		anim.Stop("OdBukaPasang");
+		anim.Stop("OdPasang");
 		anim.Stop("OdTutupCase");
 		Btn_Stop.gameObject.SetActive(false);
 		Btn_PlayStop.gameObject.SetActive(true);
@@ -166,7 +166,7 @@ public class callingOdAnim : MonoBehaviour
 		minipanel4.gameObject.SetActive(false);		
 		anim.Stop("OdBukaCase");
 		anim.Stop("OdLepas");
-		anim.Stop("OdBukaPasang");
+		anim.Stop("OdPasang");
 		anim.Stop("OdTutupCase");
 		Btn_Stop.gameObject.SetActive(false);
 		Btn_PlayStop.gameObject.SetActive(true);
@@ -189,7 +189,7 @@ public class callingOdAnim : MonoBehaviour
 		minipanel4.gameObject.SetActive(true);
 		anim.Stop("OdBukaCase");
 		anim.Stop("OdLepas");
-		anim.Stop("OdBukaPasang");
+		anim.Stop("OdPasang");
 		anim.Stop("OdTutupCase");
 		Btn_Stop.gameObject.SetActive(false);
 		Btn_PlayStop.gameObject.SetActive(true);
@@ -245,7 +245,7 @@ public class callingOdAnim : MonoBehaviour
 					Suara2Od.Stop();
 					break;
 				case 3:
-					anim.Stop("OdBukaPasang");
+					anim.Stop("OdPasang");
 					Suara3Od.Stop();
 					break;
 				case 4:

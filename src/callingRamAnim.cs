@@ -92,7 +92,7 @@ public class callingRamAnim : MonoBehaviour {
 		
 		anim.Stop("RamBukaCase");
 		anim.Stop("RamLepas");
-		anim.Stop("RamBukaPasang");
+		anim.Stop("RamPasang");
 		anim.Stop("RamTutupCase");
 
 		Btn_Stop.gameObject.SetActive (false);
@@ -121,7 +121,7 @@ public class callingRamAnim : MonoBehaviour {
 		
 		anim.Stop("RamBukaCase");
 		anim.Stop("RamLepas");
-		anim.Stop("RamBukaPasang");
+		anim.Stop("RamPasang");
 		anim.Stop("RamTutupCase");
 
 		Btn_Stop.gameObject.SetActive (false);
@@ -150,7 +150,7 @@ public class callingRamAnim : MonoBehaviour {
 		
 		anim.Stop("RamBukaCase");
 		anim.Stop("RamLepas");
-		anim.Stop("RamBukaPasang");
+		anim.Stop("RamPasang");
 		anim.Stop("RamTutupCase");
 
 		Btn_Stop.gameObject.SetActive (false);
@@ -178,7 +178,7 @@ public class callingRamAnim : MonoBehaviour {
 		
 		anim.Stop("RamBukaCase");
 		anim.Stop("RamLepas");
-		anim.Stop("RamBukaPasang");
+		anim.Stop("RamPasang");
 		anim.Stop("RamTutupCase");
 
 		Btn_Stop.gameObject.SetActive (false);
@@ -242,7 +242,7 @@ public class callingRamAnim : MonoBehaviour {
 			}
 		case 3: 
 			{
-					anim.Stop("RamBukaPasang");
+					anim.Stop("RamPasang");
 					Suara3Ram.Stop ();
 				break;
 			}

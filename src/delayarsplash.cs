@@ -9,12 +9,13 @@ public class delayarsplash : MonoBehaviour
 {
 	public Slider arload;
 	public Button openAR;
+	string previouscontent;
 
 
 	// Use this for initialization
 	void Start () 
 	{
-		string previouscontent = string.Empty;
+		previouscontent = string.Empty;
 
 		// Cari di string kosong
 		if(PlayerPrefs.GetString("STEP_HDD_1") != string.Empty)
@@ -29,7 +30,13 @@ public class delayarsplash : MonoBehaviour
 		{
 			previouscontent = PlayerPrefs.GetString("STEP_OD_1");
 		}
-		Debug.Log(string.Empty);
+		Debug.Log(previouscontent);
+		openAR.onClick.AddListener(openAR_onClick);
+	}
+
+	void openAR_onClick()
+	{
+		StartCoroutine(AsynchronousLoadAR(previouscontent));
 	}
 
 	// Update is called once per frame

@@ -153,16 +153,16 @@ public class JobTests
         foreach (var (script, part, _) in Guides)
         {
             Load(script, "Animation");
-            Do("click Btn_Step2");
-            AssertOnly(1, Titles);
-            AssertOnly(1, Minipanels);
+            Do("click Btn_Step3");
+            AssertOnly(2, Titles);
+            AssertOnly(2, Minipanels);
             Do("click Btn_PlayStop");
-            Assert.Equal(new[] { part + "Lepas" }, Clips());
-            Assert.True(Playing("Suara2" + part));
+            Assert.Equal(new[] { part + "Pasang" }, Clips());
+            Assert.True(Playing("Suara3" + part));
             AssertOnly(1, "Btn_PlayStop", "Btn_Stop");
             Do("click Btn_Stop");
             Assert.Empty(Clips());
-            Assert.False(Playing("Suara2" + part));
+            Assert.False(Playing("Suara3" + part));
             AssertOnly(0, "Btn_PlayStop", "Btn_Stop");
         }
     }
@@ -241,6 +241,31 @@ public class JobTests
     }
 
     [Fact]
+    public void Job13_InfoPanelShowsAndHidesItself()
+    {
+        Load("PopPanel");
+        Do("call HideInfo");
+        Assert.False(Host.Script.gameObject.activeSelf);
+        Do("call ShowInfo");
+        Assert.True(Host.Script.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void Job14_ArSplashLoadsTheStoredContentOnATouchOrSpace()
+    {
+        foreach (var input in new[] { "touch", "key Space" })
+        {
+            Load("delayarsplash");
+            Do("pref STEP_RAM_1 STEP_RAM_2", "pref STEP_HDD_1 STEP_HDD_3", "click openAR", "wait 1");
+            Assert.Equal("STEP_HDD_3", Printed()[0]);
+            Assert.Equal(0.9f, ((Slider)Host.Field("arload")).value);
+            Assert.Null(Engine.LoadedScene);
+            Do(input);
+            Assert.Equal("STEP_HDD_3", Engine.LoadedScene);
+        }
+    }
+
+    [Fact]
     public void Job15_TrackingSwitchesTheChildrensComponents()
     {
         Load("WireframeTrackableEventHandler", "TrackableBehaviour Model/Renderer Model/Collider Model/WireframeBehaviour");
@@ -297,7 +322,7 @@ public class JobTests
     public void EachStepStopsWhatAnotherStepStarted()
     {
         foreach (var (script, part, _) in Guides)
-            foreach (var step in new[] { 1, 2, 4 })
+            for (int step = 1; step <= 4; step++)
             {
                 Load(script, "Animation");
                 Do("click Btn_Step" + step, "click Btn_PlayStop");
