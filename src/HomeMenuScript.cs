@@ -121,7 +121,7 @@ public class HomeMenuScript : MonoBehaviour {
 
     // Update is called once per frame
     public void Update () {
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             SceneManager.LoadScene("HOME");
         }

@@ -257,7 +257,7 @@ public class callingHddAnim : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Escape also reports the Android back key.
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			SceneManager.LoadScene("INTRO_HDD");
 		}

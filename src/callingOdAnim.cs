@@ -260,7 +260,7 @@ public class callingOdAnim : MonoBehaviour
 	void Update()
 	{
 		// Escape is also what Unity reports for the Android back key.
-		if (Input.GetKey(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			SceneManager.LoadScene("INTRO_OD");
 		}

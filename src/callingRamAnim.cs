@@ -261,7 +261,7 @@ public class callingRamAnim : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 			// Diaktifkan untuk menggunakan tombol ESC / Tombol fisik paling kanan untuk berpendam pada Fungsi Update.
-			if (Input.GetKey(KeyCode.Escape))
+			if (Input.GetKeyDown(KeyCode.Escape))
 						SceneManager.LoadScene ("INTRO_RAM");
 	}
 }

@@ -134,6 +134,8 @@ namespace UnityEngine
 
         public static bool GetKey(KeyCode key) { return key != KeyCode.None && key == Engine.Key; }
 
+        public static bool GetKeyDown(KeyCode key) { return GetKey(key); }
+
         public static bool GetKeyDown(string name) { return Engine.Key != KeyCode.None && Engine.Key.ToString().ToLower() == name; }
     }
 
